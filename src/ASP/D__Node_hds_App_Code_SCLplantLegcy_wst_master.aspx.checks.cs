@@ -93,9 +93,7 @@ namespace ASP
         private DropDownList BuildAirQualityCheckedDropDown()
         {
             ddlair_qlty_chkd = CreateCheckDropDown("ddlair_qlty_chkd");
-            // Unlike the other yes/no lists, this one is filled by __BuildControl__control350
-            // rather than AddYesNoItems.
-            __BuildControl__control350(ddlair_qlty_chkd.Items);
+            AddYesNoItems(ddlair_qlty_chkd.Items);
             return ddlair_qlty_chkd;
         }
 

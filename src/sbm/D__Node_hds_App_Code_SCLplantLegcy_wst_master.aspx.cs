@@ -2,9 +2,6 @@ using System.Web;
 using System.Web.UI;
 using System.Web.UI.WebControls;
 using System.Data.SqlClient;
-using DataAccessLayer;
-using AjaxControlToolkit;
-using bslLayer;
 
 namespace sbm
 {
