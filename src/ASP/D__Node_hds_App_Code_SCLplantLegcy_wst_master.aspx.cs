@@ -58,7 +58,21 @@ namespace ASP
             form.Controls.Add(BuildNodalEngineerMobileCaption());
             form.Controls.Add(BuildNodalEngineerMobileTextBox());
             form.Controls.Add(BuildChecksTableEnd());
+            form.Controls.Add(BuildSubmitButton());
             return form;
+        }
+
+        /// <summary>
+        /// Posts the form back; CausesValidation stays at its default, so the page validates the
+        /// amounts on postback. There is no click handler, since these files hold no save code.
+        /// </summary>
+        private Button BuildSubmitButton()
+        {
+            Button button = new Button();
+            button.ApplyStyleSheetSkin(this);
+            button.ID = "btnSubmit";
+            button.Text = "Submit";
+            return button;
         }
 
         /// <summary>
