@@ -58,12 +58,12 @@ namespace ASP
             // Double means decimal amounts in lakh, such as 12.5, pass, while a thousands
             // separator or currency sign fails the check.
             validator.Type = ValidationDataType.Double;
+            // Display Dynamic takes no space until the message shows, so the table cell does not
+            // widen when the amount is valid.
             validator.Display = ValidatorDisplay.Dynamic;
             // DataTypeCheck does not fire on an empty box, so blank amounts pass; making a field
             // required would need a separate validator.
             validator.Operator = ValidationCompareOperator.DataTypeCheck;
-            // Display Dynamic takes no space until the message shows, so the table cell does not
-            // widen when the amount is valid.
             validator.ErrorMessage = "*Not a valid number.";
             validator.ForeColor = Color.Red;
             return validator;
